@@ -1,0 +1,4 @@
+public class BasePage : System.Web.UI.Page {
+
+    public bool MasterPageStrictMode { get; set; }
+}
