@@ -32,11 +32,11 @@ public class Base_Global : System.Web.UI.MasterPage {
     string getExtFilesHTML() {
         System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
-        bool useSoftCache = false;
+        bool strictMode = false;
 
         if (this.Page is BasePage)
         {
-            useSoftCache = ((BasePage)this.Page).MasterPageStrictMode;
+            strictMode = ((BasePage)this.Page).MasterPageStrictMode;
         }
         
         sb.AppendLine("<link rel=\"shortcut icon\" href=\"<SITE_URL><IMAGE_SKIN_PATH>icons/favicon.ico?v=<APP_VERSION>&pc=<PROJECT_CACHE_VERSION>\" type=\"image/x-icon\" />");
@@ -52,7 +52,7 @@ public class Base_Global : System.Web.UI.MasterPage {
         sb.AppendLine("<script type=\"text/javascript\" language=\"javascript\" src=\"<SITE_URL>javascript/general/jquery.blockUI.js?v=<APP_VERSION>&pc=<PROJECT_CACHE_VERSION>\"></script>");
         sb.AppendLine("<script type=\"text/javascript\" language=\"javascript\" src=\"<SITE_URL>javascript/general/date-format.js?v=<APP_VERSION>&pc=<PROJECT_CACHE_VERSION>\"></script>");
         sb.AppendLine("<script type=\"text/javascript\" language=\"javascript\" src=\"<SITE_URL>javascript/general/moment.min.js?v=<APP_VERSION>&pc=<PROJECT_CACHE_VERSION>\"></script>");
-        if (!useSoftCache) {
+        if (!strictMode) {
             sb.AppendLine("<script type=\"text/javascript\" language=\"javascript\" src=\"<SITE_URL>javascript/global/constants.js?v=<APP_VERSION>&pc=<PROJECT_CACHE_VERSION>\"></script>");
             sb.AppendLine("<script type=\"text/javascript\" language=\"javascript\" src=\"DYNAMIC_22.generated?v=<APP_VERSION>&pc=<PROJECT_CACHE_VERSION>\"></script>    <!--Generated Entities JS (preprocess)-->");
             sb.AppendLine("<script type=\"text/javascript\" language=\"javascript\" src=\"<SITE_URL>javascript/global/util.js?v=<APP_VERSION>&pc=<PROJECT_CACHE_VERSION>\"></script>");
